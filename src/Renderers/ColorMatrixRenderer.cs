@@ -6,7 +6,7 @@ using ToolSet.ColorPicker.Structs;
 namespace ToolSet.ColorPicker.Renderers
 {
     /// <summary>
-    /// The 2D field: the two components of the channel's model that the slider does not hold,
+    /// The 2D field: the two components of the channel's model other than the channel itself,
     /// one across (0 at the left) and one up (maximum at the top).
     /// </summary>
     public class ColorMatrixRenderer
