@@ -22,7 +22,7 @@ namespace ToolSet.ColorPicker.Tests
                 Assert.Equal("7f7f7f", window.Text("HexInput"));
                 Mouse(window, "pbMatrix", "OnMouseMove", 255, 64);
                 Assert.Equal("ff7f7f", window.Text("HexInput"));
-                Assert.Equal(new[] { "0", "100", "75" }, new[] { window.Text("HslHueInput"), window.Text("HslSatInput"), window.Text("HslLitInput") });
+                Assert.Equal(new[] { "0", "100", "75" }, window.Texts("HslHueInput", "HslSatInput", "HslLitInput"));
                 Assert.Equal(Color.FromArgb(255, 127, 127).ToArgb(), window.Get<Label>("ColorSampleLabel").BackColor.ToArgb());
                 Bitmap field = (Bitmap)window.Get<PictureBox>("pbMatrix").Image;
                 Assert.NotEqual(Color.Black.ToArgb(), field.GetPixel(250, 64).ToArgb());

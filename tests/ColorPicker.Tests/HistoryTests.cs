@@ -37,7 +37,7 @@ namespace ToolSet.ColorPicker.Tests
             window.Get<ToolStripMenuItem>("tsmHistory").DropDownItems[1].PerformClick();
             Application.DoEvents();
             Assert.Equal("ff0000", window.Text("HexInput"));
-            Assert.Equal(new[] { "255", "0", "0" }, new[] { window.Text("RgbRedInput"), window.Text("RgbGreInput"), window.Text("RgbBluInput") });
+            Assert.Equal(new[] { "255", "0", "0" }, window.Texts("RgbRedInput", "RgbGreInput", "RgbBluInput"));
             Assert.Equal(new[] { "445566", "112233", "ff0000" }, History(window));
 
             window = window.Restart();

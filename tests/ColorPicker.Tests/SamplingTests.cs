@@ -45,7 +45,7 @@ namespace ToolSet.ColorPicker.Tests
                 Cursor.Position = new Point(1120, 900);
                 PressHotkey(window);
                 Assert.Equal("0080ff", window.Text("HexInput"));
-                Assert.Equal(new[] { "0", "128", "255" }, new[] { window.Text("RgbRedInput"), window.Text("RgbGreInput"), window.Text("RgbBluInput") });
+                Assert.Equal(new[] { "0", "128", "255" }, window.Texts("RgbRedInput", "RgbGreInput", "RgbBluInput"));
                 Assert.Equal("ff0000", window.Get<ToolStripMenuItem>("tsmHistory").DropDownItems[0].Text);
 
                 Cursor.Position = new Point(1180, 900);

@@ -44,16 +44,16 @@ namespace ToolSet.ColorPicker.Tests
         public void LanguageTurnsEveryTextAndIsKept()
         {
             Window window = new Window();
-            string[] english = Texts(window);
+            string[] english = MenuTexts(window);
             Language(window).DropDownItems[1].PerformClick();
-            string[] hungarian = Texts(window);
+            string[] hungarian = MenuTexts(window);
             Assert.Equal("Színválasztó", window.Form.Text);
             Assert.All(english.Zip(hungarian, Tuple.Create), pair => Assert.NotEqual(pair.Item1, pair.Item2));
 
             window = window.Restart();
-            Assert.Equal(hungarian, Texts(window));
+            Assert.Equal(hungarian, MenuTexts(window));
             Language(window).DropDownItems[0].PerformClick();
-            Assert.Equal(english, Texts(window));
+            Assert.Equal(english, MenuTexts(window));
             window.Dispose();
         }
 
@@ -63,7 +63,7 @@ namespace ToolSet.ColorPicker.Tests
             return (ToolStripMenuItem)items[items.Count - 1];
         }
 
-        private static string[] Texts(Window window)
+        private static string[] MenuTexts(Window window)
         {
             ToolStripItemCollection copyItems = window.Get<ToolStripMenuItem>("tsmCopy").DropDownItems;
             return TranslatedItems.Select(name => window.Get<ToolStripMenuItem>(name).Text)

@@ -16,13 +16,13 @@ namespace ToolSet.ColorPicker.Tests
                 window.Type("RgbBluInput", "255");
                 Assert.Equal("0080ff", window.Text("HexInput"));
                 Assert.Equal("16744448", window.Text("IntLittleInput"));
-                Assert.Equal(new[] { "210", "100", "50" }, Texts(window, "HslHueInput", "HslSatInput", "HslLitInput"));
-                Assert.Equal(new[] { "210", "100", "100" }, Texts(window, "HsvHueInput", "HsvSatInput", "HsvValInput"));
-                Assert.Equal(new[] { "0", "0.502", "1" }, Texts(window, "DecRedInput", "DecGreInput", "DecBluInput"));
+                Assert.Equal(new[] { "210", "100", "50" }, window.Texts("HslHueInput", "HslSatInput", "HslLitInput"));
+                Assert.Equal(new[] { "210", "100", "100" }, window.Texts("HsvHueInput", "HsvSatInput", "HsvValInput"));
+                Assert.Equal(new[] { "0", "0.502", "1" }, window.Texts("DecRedInput", "DecGreInput", "DecBluInput"));
                 Assert.Equal(System.Drawing.Color.FromArgb(0, 128, 255).ToArgb(), window.Get<Label>("ColorSampleLabel").BackColor.ToArgb());
 
                 window.Type("HexInput", "00ff00");
-                Assert.Equal(new[] { "0", "255", "0" }, Texts(window, "RgbRedInput", "RgbGreInput", "RgbBluInput"));
+                Assert.Equal(new[] { "0", "255", "0" }, window.Texts("RgbRedInput", "RgbGreInput", "RgbBluInput"));
                 window.Type("IntLittleInput", "16711680");
                 Assert.Equal("0000ff", window.Text("HexInput"));
                 window.Type("HslLitInput", "75");
@@ -76,11 +76,6 @@ namespace ToolSet.ColorPicker.Tests
             KeyPressEventArgs e = new KeyPressEventArgs(key);
             typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { e });
             return e.Handled;
-        }
-
-        private static string[] Texts(Window window, params string[] textBoxes)
-        {
-            return System.Array.ConvertAll(textBoxes, window.Text);
         }
     }
 }

@@ -40,6 +40,11 @@ namespace ToolSet.ColorPicker.Tests
             return Get<TextBox>(textBox).Text;
         }
 
+        public string[] Texts(params string[] textBoxes)
+        {
+            return Array.ConvertAll(textBoxes, Text);
+        }
+
         /// <summary>
         /// Types into a box as a user would: focus first, then the new text.
         /// </summary>
