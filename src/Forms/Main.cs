@@ -132,6 +132,7 @@ namespace ToolSet.ColorPicker.Forms
                 // this color first.
                 changedFocus = false;
                 _history.AddColor(SelectedColor);
+                Changing = true;
                 SelectedColor = e.Color;
                 FinishChange(InputType.None);
                 changedFocus = true;

@@ -49,14 +49,6 @@ namespace ToolSet.ColorPicker.Renderers
         }
 
         /// <summary>
-        /// Finalizes an instance of the <see cref="FastBitmapRgb32"/> class.
-        /// </summary>
-        ~FastBitmapRgb32()
-        {
-            this.Dispose();
-        }
-
-        /// <summary>
         /// Releases unmanaged and - optionally - managed resources.
         /// </summary>
         public void Dispose()
@@ -64,8 +56,8 @@ namespace ToolSet.ColorPicker.Renderers
             if (this._bitmapData != null)
             {
                 this._bitmap.UnlockBits(this._bitmapData);
-                // Clearing the field makes repeat calls do nothing, including the one from the
-                // finalizer.
+                // Clearing the field makes repeat calls do nothing. An instance left undisposed has no
+                // finalizer: its bitmap may be finalized first, and freeing the bitmap ends the lock.
                 this._bitmapData = null;
             }
         }

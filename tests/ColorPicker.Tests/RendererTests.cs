@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Reflection;
 using ToolSet.ColorPicker.Enums;
 using ToolSet.ColorPicker.Renderers;
 using ToolSet.ColorPicker.Structs;
@@ -46,6 +47,17 @@ namespace ToolSet.ColorPicker.Tests
             ColorHsl red = new ColorRgb32(255, 0, 0).ToHsl();
             Assert.Equal(System.Drawing.Color.White.ToArgb(), matrix.GetBitmap(VerticalChannel.Red, red, true).GetPixel(5, 255).ToArgb());
             Assert.Equal(matrix.GetColor(VerticalChannel.Red, red, 5, 255).ToColor().ToArgb(), matrix.GetBitmap(VerticalChannel.Red, red, false).GetPixel(5, 255).ToArgb());
+        }
+
+        [Fact]
+        public void UndisposedBitmapLockIsLeftToItsBitmap()
+        {
+            // The finalizer runs in no set order with the bitmap's own, here as if the bitmap went first.
+            Bitmap bitmap = new Bitmap(4, 4);
+            FastBitmapRgb32 fastBitmap = new FastBitmapRgb32(bitmap);
+            bitmap.Dispose();
+            MethodInfo finalize = typeof(FastBitmapRgb32).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic);
+            Assert.Null(Record.Exception(() => finalize.Invoke(fastBitmap, null)));
         }
     }
 }
