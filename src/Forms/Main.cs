@@ -555,9 +555,9 @@ namespace ToolSet.ColorPicker.Forms
         {
             // Invariant culture keeps a dot as the separator whatever the locale. With three
             // decimals the text fits MaxLength 5, for example 128/255 gives "0.502".
-            DecRedInput.Text = Math.Round((double)color.R / 255.0, 3).ToString(CultureInfo.InvariantCulture);
-            DecGreInput.Text = Math.Round((double)color.G / 255.0, 3).ToString(CultureInfo.InvariantCulture);
-            DecBluInput.Text = Math.Round((double)color.B / 255.0, 3).ToString(CultureInfo.InvariantCulture);
+            DecRedInput.Text = Math.Round(color.R / 255.0, 3).ToString(CultureInfo.InvariantCulture);
+            DecGreInput.Text = Math.Round(color.G / 255.0, 3).ToString(CultureInfo.InvariantCulture);
+            DecBluInput.Text = Math.Round(color.B / 255.0, 3).ToString(CultureInfo.InvariantCulture);
         }
 
         private void UpdateVisual(InputType whatChanged)
