@@ -313,8 +313,8 @@ namespace ToolSet.ColorPicker.Forms
             if (sampleSize == 0) { return "1 px"; }
             else
             {
-                int sampleSizeDouble = sampleSize * 2 + 1;
-                return String.Format("{0}x{1} px", sampleSizeDouble, sampleSizeDouble);
+                int side = sampleSize * 2 + 1;
+                return String.Format("{0}x{1} px", side, side);
             }
         }
 
